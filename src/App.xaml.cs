@@ -1,0 +1,13 @@
+using System.Windows;
+
+namespace DXKioskApp {
+    public partial class App : Application {
+
+        /// <summary>
+        /// The main window is opened through StartupUri in App.xaml, not here.
+        /// </summary>
+        protected override void OnStartup(StartupEventArgs e) {
+            base.OnStartup(e);
+        }
+    }
+}
