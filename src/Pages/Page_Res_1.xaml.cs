@@ -1,10 +1,7 @@
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.POCO;
 using DevExpress.Xpf.Charts;
 using DXKioskApp.ExcelService;
 using DXKioskApp.PageModels;
-using DXKioskApp.PrintService;
-using DXKioskApp.UserControls;
 using System;
 using System.Drawing;
 using System.IO;
