@@ -79,7 +79,7 @@ namespace DXKioskApp.ExcelService
                     {
                         ris = i;
                     }
-                    else if (value.ToLower().Contains(select_no.ToString() + "_stress"))
+                    else if (value.ToLower().StartsWith(select_no.ToString() + "_stress"))
                     {
                         stress = i;
                     }

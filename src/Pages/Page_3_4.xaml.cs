@@ -1,5 +1,4 @@
 using DevExpress.Mvvm;
-using DXKioskApp.Models;
 using DXKioskApp.PageModels;
 using System;
 using System.Collections.Generic;
@@ -51,9 +50,9 @@ public partial class Page_DataResult : Page
         {
         public Page_DataResult()
             {
-            // DataContext is set before InitializeComponent, so XAML bindings resolve against this
-            // page's own properties.
-            DataContext = this;
+            // DataContext is set before InitializeComponent, so XAML bindings resolve against the
+            // page model's listing and images.
+            DataContext = new Page_DataResultModel();
             // The handler receives every string sent with the Result token while this page stays
             // registered.
             Messenger.Default.Register<string>(this, ModuleMsgType.Result, ExcuteMainviewcommads);
@@ -163,6 +162,27 @@ public partial class Page_DataResult : Page
         private void DXImage_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
             {
 
+            }
+
+        private void Button29_Click(object sender, RoutedEventArgs e)
+            {
+            Page_DataResultModel model = (Page_DataResultModel)DataContext;
+            if (model.CanPress29())
+                model.Press29();
+            }
+
+        private void Button49_Click(object sender, RoutedEventArgs e)
+            {
+            Page_DataResultModel model = (Page_DataResultModel)DataContext;
+            if (model.CanPress49())
+                model.Press49();
+            }
+
+        private void Button129_Click(object sender, RoutedEventArgs e)
+            {
+            Page_DataResultModel model = (Page_DataResultModel)DataContext;
+            if (model.CanPress129())
+                model.Press129();
             }
 
         private void Image2_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)

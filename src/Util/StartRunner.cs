@@ -58,8 +58,10 @@ namespace DXKioskApp.Util
                 if (initSplashScreenViewModel != null)
                     initSplashScreenViewModel(viewModel);
 
-                // Reuses the existing manager, updating its subtitle and tag before showing it
-                // again.
+                if (currentManager == null)
+                    currentManager = SplashScreenManager.CreateThemed(viewModel);
+
+                // Updates the manager's subtitle and tag before showing it.
                 if (currentManager != null)
                 {
                     currentManager.ViewModel.Subtitle = subtitle;
