@@ -56,8 +56,8 @@ namespace DevExpress.Xpf.Core
         }
 
         /// <summary>
-        /// The window is always centred on the screen; owner, position tracking, input blocking and
-        /// timeout are taken for the callers' sake and not used.
+        /// The window is always centred on the screen; the other arguments are taken for the
+        /// callers' sake and not used.
         /// </summary>
         public void Show(Window owner, WindowStartupLocation startupLocation, bool trackOwnerPosition, InputBlockMode inputBlock, int timeout)
         {
