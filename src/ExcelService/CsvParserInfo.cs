@@ -21,7 +21,7 @@ namespace DXKioskApp.ExcelService
                 return result;
             }
 
-            var streamReader = new StreamReader(filePath);
+            using var streamReader = new StreamReader(filePath);
             bool initFlag = false;
 
             PlotSerisData plotSerisData = new PlotSerisData();

@@ -9,17 +9,17 @@ namespace DXKioskApp.PageModels {
     /// first used.
     /// </summary>
     public static class Listings {
+        /// <summary>
+        /// Public and not readonly, so it can be reassigned at run time; entries already built keep
+        /// the paths they were given.
+        /// </summary>
+        public static string UriPrefix = "/DXKioskApp;component";
         static readonly IList<Listing> dataSource = CreateDataSource();
         /// <summary>
         /// Always returns the same list instance, so any change a caller makes to it is seen by
         /// every other caller.
         /// </summary>
         public static IList<Listing> DataSource { get { return dataSource; } }
-        /// <summary>
-        /// Public and not readonly, so it can be reassigned at run time; entries already built keep
-        /// the paths they were given.
-        /// </summary>
-        public static string UriPrefix = "/DXKioskApp;component";
         /// <summary>
         /// Each id (29, 49, 129) equals the photo folder name in its paths and the matching
         /// MaterialType value. Only the title and image paths differ between entries, because the

@@ -160,15 +160,14 @@ namespace DXKioskApp.PageModels
 
         /// <summary>
         /// IndexOf returns -1 when the selection is not in Source, so ++index selects the first
-        /// listing. When the last listing is selected, the indexer throws
-        /// ArgumentOutOfRangeException.
+        /// listing. After the last listing the first one is selected again.
         /// </summary>
         public void NextListing()
         {
             int index = this.SelectedIndex();
-            this.SelectedListing = Source[++index];
+            this.SelectedListing = Source[++index % Source.Count];
 
-            Messenger.Default.Send<string>("129", ModuleMsgType.Result);
+            Messenger.Default.Send<string>(this.SelectedListing.id.ToString(), ModuleMsgType.Result);
         }
 
         public void Press29()

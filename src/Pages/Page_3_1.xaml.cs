@@ -290,10 +290,15 @@ namespace DXKioskApp.Pages
         // 로딩시 최초 원단선택 팝업 띄워주기
         private void Page_Loaded(object sender, RoutedEventArgs e)
         {
-            // Loaded runs after the constructor, so a grade restored there is replaced by the
-            // placeholder rows until the popup returns a grade; this is also the only path that
-            // makes the hidden grids visible.
+            // Loaded runs after the constructor, so a grade restored there is loaded again after
+            // the placeholder rows; this is also the only path that makes the hidden grids visible.
+            MaterialType restoredType = selectedType;
             LoadData(MaterialType.None);
+            if (restoredType != MaterialType.None)
+            {
+                LoadData(restoredType);
+                return;
+            }
             // If the popup is cancelled or returns None, the placeholder rows stay and the
             // continue button refuses to move on.
             SelectMaterial();

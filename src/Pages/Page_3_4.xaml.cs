@@ -30,12 +30,15 @@ namespace DXKioskApp.Pages
 
             }
 
-        private void StartButton_Click(object sender, RoutedEventArgs e)
+        private async void StartButton_Click(object sender, RoutedEventArgs e)
             {
             Messenger.Default.Send<string>("T", ModuleMsgType.MainModel);
-            // The machine runs between the "T" and "F" messages; this seven-second pause is that
-            // span, and the result page opens only after "F" has been sent.
-            System.Threading.Thread.Sleep(7000);
+            // The machine runs between the "T" and "F" messages; this seven-second wait is that
+            // span, and the result page opens only after "F" has been sent. The page takes no
+            // input meanwhile but keeps drawing.
+            IsEnabled = false;
+            await System.Threading.Tasks.Task.Delay(7000);
+            IsEnabled = true;
             Messenger.Default.Send<string>("F", ModuleMsgType.MainModel);
             NavigationService.Navigate(new Page_Res_1());
             }

@@ -91,12 +91,14 @@ namespace DXKioskApp.Pages
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ConfirmButton_Click(object sender, RoutedEventArgs e)
+        private async void ConfirmButton_Click(object sender, RoutedEventArgs e)
         {
-            // The two messages are sent 7000 ms apart. Sleep blocks the UI thread for that time,
-            // so the next page opens only after "F" has been sent.
+            // The two messages are sent 7000 ms apart. The page takes no input for that time but
+            // keeps drawing, and the next page opens only after "F" has been sent.
             Messenger.Default.Send<string>("T1", ModuleMsgType.MainModel);
-            Thread.Sleep(7000);
+            IsEnabled = false;
+            await System.Threading.Tasks.Task.Delay(7000);
+            IsEnabled = true;
             Messenger.Default.Send<string>("F", ModuleMsgType.MainModel);
 
             NavigationService.Navigate(new Page_Res_2());

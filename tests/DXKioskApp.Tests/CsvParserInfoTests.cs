@@ -41,6 +41,9 @@ namespace DXKioskApp.Tests
 
             Assert.Equal(new[] { 12, 20 }, series.data.Select(d => d.xValue));
             Assert.Equal(new[] { 1.25, 2.5 }, series.data.Select(d => d.yValue));
+            // The file is closed again, so it can be opened for writing with no sharing.
+            using (new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.None)) { }
+            File.Delete(path);
         }
 
         [Fact]
