@@ -40,7 +40,7 @@ namespace DevExpress.Xpf.Core
 
     /// <summary>
     /// Shows a plain window with the view model's title, subtitle and status on a UI thread of its
-    /// own, so that it keeps drawing while the caller's thread is blocked.
+    /// own, so that it keeps drawing whatever the caller's thread is doing.
     /// </summary>
     public class SplashScreenManager
     {
