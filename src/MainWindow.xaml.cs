@@ -15,12 +15,12 @@ namespace DXKioskApp
             InitializeComponent();
 
             // "T" and "T1" are sent before a run and "F" after it.
-            Messenger.Default.Register<string>(this, ModuleMsgType.MainModel, ExcuteMainModelCommands);
+            Messenger.Default.Register<string>(this, ModuleMsgType.MainModel, ExecuteMainModelCommands);
 
             MainFrame.Navigate(new Page_3_1());
         }
 
-        private void ExcuteMainModelCommands(string msg)
+        private void ExecuteMainModelCommands(string msg)
         {
             if (msg == "T" || msg == "T1")
             {

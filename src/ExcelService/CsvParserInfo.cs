@@ -13,9 +13,9 @@ namespace DXKioskApp.ExcelService
         /// "InputMap" line. A missing file gives an empty list, while a file with no plot rows
         /// still gives one empty series.
         /// </summary>
-        public List<PlotSerisData> GetCsvParser(string filePath)
+        public List<PlotSeriesData> GetCsvParser(string filePath)
         {
-            List<PlotSerisData> result = new List<PlotSerisData>();
+            List<PlotSeriesData> result = new List<PlotSeriesData>();
             if (!File.Exists(filePath))
             {
                 return result;
@@ -24,7 +24,7 @@ namespace DXKioskApp.ExcelService
             using var streamReader = new StreamReader(filePath);
             bool initFlag = false;
 
-            PlotSerisData plotSerisData = new PlotSerisData();
+            PlotSeriesData plotSeriesData = new PlotSeriesData();
             while (!streamReader.EndOfStream)
             {
                 string line = streamReader.ReadLine();
@@ -53,7 +53,7 @@ namespace DXKioskApp.ExcelService
                     // Every data line needs at least one comma, or indexing values[1] throws.
                     data.yValue = GetCsvParserDoubleValue(values[1]);
 
-                    plotSerisData.data.Add(data);
+                    plotSeriesData.data.Add(data);
                 }
                 // This check comes after the data branch, so the "Plots" line only switches
                 // parsing on for the following lines.
@@ -64,7 +64,7 @@ namespace DXKioskApp.ExcelService
                 
             }
 
-            result.Add(plotSerisData);
+            result.Add(plotSeriesData);
 
             return result;
         }
@@ -112,12 +112,12 @@ namespace DXKioskApp.ExcelService
         }
     }
 
-    public class PlotSerisData
+    public class PlotSeriesData
     {
         public string Name;
         public ObservableCollection<PlotData> data;
 
-        public PlotSerisData()
+        public PlotSeriesData()
         {
             data = new ObservableCollection<PlotData>();
         }

@@ -95,46 +95,46 @@ namespace DXKioskApp.PageModels
         {
             get
             {
-                List<ImgaeInfo> images = new List<ImgaeInfo>();
+                List<ImageInfo> images = new List<ImageInfo>();
 
                 if (SelectedListing == null)
                 {
-                    images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 41), UriKind.Relative)), "예측모델 그래프 poisson ratio"));
-                    images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 42), UriKind.Relative)), "예측모델 그래프 stiffness"));
-                    images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 43), UriKind.Relative)), "예측모델 그래프 young's modulus"));
-                    images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 61), UriKind.Relative)), "민감도 분석 poisson ratio"));
-                    images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 62), UriKind.Relative)), "민감도 분석 stiffness"));
-                    images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 63), UriKind.Relative)), "민감도 분석 young's modulus"));
+                    images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 41), UriKind.Relative)), "예측모델 그래프 poisson ratio"));
+                    images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 42), UriKind.Relative)), "예측모델 그래프 stiffness"));
+                    images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 43), UriKind.Relative)), "예측모델 그래프 young's modulus"));
+                    images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 61), UriKind.Relative)), "민감도 분석 poisson ratio"));
+                    images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 62), UriKind.Relative)), "민감도 분석 stiffness"));
+                    images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 63), UriKind.Relative)), "민감도 분석 young's modulus"));
                 }
                 else
                 {
                     if (this.SelectedListing.id == 29)
                     {
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 41), UriKind.Relative)), "예측모델 그래프 poisson ratio"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 42), UriKind.Relative)), "예측모델 그래프 stiffness"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 43), UriKind.Relative)), "예측모델 그래프 young's modulus"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 61), UriKind.Relative)), "민감도 분석 poisson ratio"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 62), UriKind.Relative)), "민감도 분석 stiffness"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 63), UriKind.Relative)), "민감도 분석 young's modulus"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 41), UriKind.Relative)), "예측모델 그래프 poisson ratio"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 42), UriKind.Relative)), "예측모델 그래프 stiffness"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 43), UriKind.Relative)), "예측모델 그래프 young's modulus"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 61), UriKind.Relative)), "민감도 분석 poisson ratio"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 62), UriKind.Relative)), "민감도 분석 stiffness"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/29/{0:D2}.png", 63), UriKind.Relative)), "민감도 분석 young's modulus"));
 
                     }
                     else if (this.SelectedListing.id == 49)
                     {
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 41), UriKind.Relative)), "예측모델 그래프 poisson ratio"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 42), UriKind.Relative)), "예측모델 그래프 stiffness"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 43), UriKind.Relative)), "예측모델 그래프 young's modulus"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 61), UriKind.Relative)), "민감도 분석 poisson ratio"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 62), UriKind.Relative)), "민감도 분석 stiffness"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 63), UriKind.Relative)), "민감도 분석 young's modulus"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 41), UriKind.Relative)), "예측모델 그래프 poisson ratio"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 42), UriKind.Relative)), "예측모델 그래프 stiffness"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 43), UriKind.Relative)), "예측모델 그래프 young's modulus"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 61), UriKind.Relative)), "민감도 분석 poisson ratio"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 62), UriKind.Relative)), "민감도 분석 stiffness"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/49/{0:D2}.png", 63), UriKind.Relative)), "민감도 분석 young's modulus"));
                     }
                     else if (this.SelectedListing.id == 129)
                     {
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 41), UriKind.Relative)), "예측모델 그래프 poisson ratio"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 42), UriKind.Relative)), "예측모델 그래프 stiffness"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 43), UriKind.Relative)), "예측모델 그래프 young's modulus"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 61), UriKind.Relative)), "민감도 분석 poisson ratio"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 62), UriKind.Relative)), "민감도 분석 stiffness"));
-                        images.Add(new ImgaeInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 63), UriKind.Relative)), "민감도 분석 young's modulus"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 41), UriKind.Relative)), "예측모델 그래프 poisson ratio"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 42), UriKind.Relative)), "예측모델 그래프 stiffness"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 43), UriKind.Relative)), "예측모델 그래프 young's modulus"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 61), UriKind.Relative)), "민감도 분석 poisson ratio"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 62), UriKind.Relative)), "민감도 분석 stiffness"));
+                        images.Add(new ImageInfo(new BitmapImage(new Uri(string.Format(UriPrefix + "/Resources/Photos/129/{0:D2}.png", 63), UriKind.Relative)), "민감도 분석 young's modulus"));
                     }
                 }
 
@@ -254,12 +254,12 @@ namespace DXKioskApp.PageModels
     /// Pairs a bitmap with its tooltip text. Bindings must use the lower-case property names image
     /// and tooltip.
     /// </summary>
-    public class ImgaeInfo
+    public class ImageInfo
     {
         public BitmapImage image { get; set; }
         public string tooltip { get; set; }
 
-        public ImgaeInfo(BitmapImage image, string str)
+        public ImageInfo(BitmapImage image, string str)
         {
             this.image = image;
             this.tooltip = str;

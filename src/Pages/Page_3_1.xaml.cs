@@ -85,7 +85,7 @@ namespace DXKioskApp.Pages
 
             InitializeComponent();
 
-            btn_complate.IsEnabled = false;
+            btn_complete.IsEnabled = false;
             dataGrid1.Visibility = Visibility.Hidden;
             dataGrid2.Visibility = Visibility.Hidden;
 
@@ -138,8 +138,8 @@ namespace DXKioskApp.Pages
                     bTextVisibility = true;
                     // The button is checked and enabled here as well, so it alone does not mean a
                     // real grade was chosen.
-                    btn_complate.IsChecked = true;
-                    btn_complate.IsEnabled = true;
+                    btn_complete.IsChecked = true;
+                    btn_complete.IsEnabled = true;
 
                     txtblock_content.Text = "";
                     break;
@@ -171,8 +171,8 @@ namespace DXKioskApp.Pages
 
                     // 화면표시
                     bTextVisibility = true;
-                    btn_complate.IsChecked = true;
-                    btn_complate.IsEnabled = true;
+                    btn_complete.IsChecked = true;
+                    btn_complete.IsEnabled = true;
                     break;
 
                 case MaterialType.Kevler49:
@@ -198,8 +198,8 @@ namespace DXKioskApp.Pages
                                             " 고탄성 유형입니다.";
                     // 화면표시
                     bTextVisibility = true;
-                    btn_complate.IsChecked = true;
-                    btn_complate.IsEnabled = true;
+                    btn_complete.IsChecked = true;
+                    btn_complete.IsEnabled = true;
                     break;
 
                 case MaterialType.Kevler129:
@@ -224,8 +224,8 @@ namespace DXKioskApp.Pages
                                             "클러치 라이닝, 마찰 패드, 슬롯 절연, 위상 차단 절연, 인터턴 절연 구조체에 많이 사용됩니다";
                     // 화면표시
                     bTextVisibility = true;
-                    btn_complate.IsChecked = true;
-                    btn_complate.IsEnabled = true;
+                    btn_complete.IsChecked = true;
+                    btn_complete.IsEnabled = true;
                     break;
 
                 default:
@@ -332,9 +332,9 @@ namespace DXKioskApp.Pages
         /// Argument order is column, label, unit, value; the unit and value may span several lines
         /// split by line breaks.
         /// </summary>
-        public DataInfo(int colmn, string name, string unit, string value)
+        public DataInfo(int column, string name, string unit, string value)
         {
-            column = colmn;
+            this.column = column;
             Name = name;
             Unit = unit;
             Value = value;

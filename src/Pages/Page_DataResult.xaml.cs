@@ -18,14 +18,14 @@ public partial class Page_DataResult : Page
             DataContext = new Page_DataResultModel();
             // The handler receives every string sent with the Result token while this page stays
             // registered.
-            Messenger.Default.Register<string>(this, ModuleMsgType.Result, ExcuteMainviewcommads);
+            Messenger.Default.Register<string>(this, ModuleMsgType.Result, ExecuteMainViewCommands);
 
             InitializeComponent();
 
 
             }
         private string UriPrefix = "/DXKioskApp;component";
-        private void ExcuteMainviewcommads(string msg)
+        private void ExecuteMainViewCommands(string msg)
             {
 
             // Nothing changes unless DataContext is a Page_DataResultModel with a selected

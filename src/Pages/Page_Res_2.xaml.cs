@@ -125,7 +125,7 @@ namespace DXKioskApp.Pages
             MaterialProperties.Instance.ResultNo);
             var csvParserInfo = new CsvParserInfo();
 
-            List<PlotSerisData> plots = csvParserInfo.GetCsvParser(csvPath);
+            List<PlotSeriesData> plots = csvParserInfo.GetCsvParser(csvPath);
 
             // Only the first series is bound to the chart and any further series are ignored. A
             // null or empty list leaves the chart without data.
