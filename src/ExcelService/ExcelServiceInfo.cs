@@ -29,10 +29,8 @@ namespace DXKioskApp.ExcelService
                 }
 
                 System.Collections.Generic.Dictionary<int, InputValue> results = new Dictionary<int, InputValue>();
-                // Despite their names, columnLength is the last data row index and rowLength is
-                // the last data column index.
-                int columnLength = ws.Cells.MaxDataRow;
-                int rowLength = ws.Cells.MaxDataColumn;
+                int lastRow = ws.Cells.MaxDataRow;
+                int lastColumn = ws.Cells.MaxDataColumn;
 
 
                 int no = -1;
@@ -47,7 +45,7 @@ namespace DXKioskApp.ExcelService
                 // Within one header cell the first matching test wins. Across cells a later match
                 // overwrites an earlier index, so the last matching column is used. Any header
                 // containing "no" in any case is taken as the key column.
-                for (int i = 0; i <= rowLength; i++)
+                for (int i = 0; i <= lastColumn; i++)
                 {
                     int row = 0;
                     // Every header cell up to the last data column must be non-empty, because
@@ -96,7 +94,7 @@ namespace DXKioskApp.ExcelService
 
                 // Starts below the header and stops at the first row whose key cell is empty or 0,
                 // so rows after a gap are never read.
-                for (int i = 1; i <= columnLength; i++)
+                for (int i = 1; i <= lastRow; i++)
                 {
                     int _no = 0;
                     int _wh = 0;
@@ -108,7 +106,7 @@ namespace DXKioskApp.ExcelService
                     double _youngModulus = 0;
                     double _poissonRatio = 0;
 
-                    for (int j = 0; j <= rowLength; j++)
+                    for (int j = 0; j <= lastColumn; j++)
                     {
                         if (j == no)
                         {

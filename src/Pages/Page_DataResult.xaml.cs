@@ -30,10 +30,10 @@ public partial class Page_DataResult : Page
 
             // Nothing changes unless DataContext is a Page_DataResultModel with a selected
             // listing.
-            Page_DataResultModel _testMachineViewModel = DataContext as Page_DataResultModel;
-            if (_testMachineViewModel is null)
+            Page_DataResultModel model = DataContext as Page_DataResultModel;
+            if (model is null)
                 return;
-            if (_testMachineViewModel.SelectedListing is null)
+            if (model.SelectedListing is null)
                 return;
            
             switch (msg)
@@ -41,14 +41,14 @@ public partial class Page_DataResult : Page
                 // Messages "29", "49" and "129" reset the page the same way; every other message
                 // is ignored.
                 case "29":
-                    image2.Source = new BitmapImage(_testMachineViewModel.SelectedListing.ImageUri21);
-                    image3.Source = new BitmapImage(_testMachineViewModel.SelectedListing.ImageUri31);
+                    image2.Source = new BitmapImage(model.SelectedListing.ImageUri21);
+                    image3.Source = new BitmapImage(model.SelectedListing.ImageUri31);
                     // Tag 1 marks the "x vs x" view, so the next tap switches to "x vs y".
                     image2.Tag = 1;
                     image3.Tag = 1;
                     imageGroup2.Header = "상관관계분석 x vs x";
                     imageGroup3.Header = "상관관계분석 리스트 x vs x";
-                    layoutImages2.ItemsSource = _testMachineViewModel.ImageInfos;
+                    layoutImages2.ItemsSource = model.ImageInfos;
                     // Clearing ItemTemplate before assigning the same template makes it a real
                     // property change, so the flow layout rebuilds its items for the new
                     // ItemsSource.
@@ -57,24 +57,24 @@ public partial class Page_DataResult : Page
 
                     break;
                 case "49":
-                    image2.Source = new BitmapImage(_testMachineViewModel.SelectedListing.ImageUri21);
-                    image3.Source = new BitmapImage(_testMachineViewModel.SelectedListing.ImageUri31);
+                    image2.Source = new BitmapImage(model.SelectedListing.ImageUri21);
+                    image3.Source = new BitmapImage(model.SelectedListing.ImageUri31);
                     image2.Tag = 1;
                     image3.Tag = 1;
                     imageGroup2.Header = "상관관계분석 x vs x";
                     imageGroup3.Header = "상관관계분석 리스트 x vs x";
-                    layoutImages2.ItemsSource = _testMachineViewModel.ImageInfos;
+                    layoutImages2.ItemsSource = model.ImageInfos;
                     layoutImages2.ItemTemplate = null;
                     layoutImages2.ItemTemplate = (DataTemplate)Resources["flowchartTemplate"];
                     break;
                 case "129":
-                    image2.Source = new BitmapImage(_testMachineViewModel.SelectedListing.ImageUri21);
-                    image3.Source = new BitmapImage(_testMachineViewModel.SelectedListing.ImageUri31);
+                    image2.Source = new BitmapImage(model.SelectedListing.ImageUri21);
+                    image3.Source = new BitmapImage(model.SelectedListing.ImageUri31);
                     image2.Tag = 1;
                     image3.Tag = 1;
                     imageGroup2.Header = "상관관계분석 x vs x";
                     imageGroup3.Header = "상관관계분석 리스트 x vs x";
-                    layoutImages2.ItemsSource = _testMachineViewModel.ImageInfos;
+                    layoutImages2.ItemsSource = model.ImageInfos;
                     layoutImages2.ItemTemplate = null;
                     layoutImages2.ItemTemplate = (DataTemplate)Resources["flowchartTemplate"];
                     break;

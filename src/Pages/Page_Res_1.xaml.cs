@@ -45,19 +45,19 @@ namespace DXKioskApp.Pages
             var excelServiceInfo = new ExcelServiceInfo();
             var excelPath = System.Windows.Forms.Application.StartupPath + @"models\모델개발 in-out data list.xlsx";
 
-            var sensorValues = excelServiceInfo.GetNumber(excelPath, MaterialProperties.Instance.SelectedNo, MaterialProperties.Instance.WeftH, MaterialProperties.Instance.WeftW,
+            var inputValue = excelServiceInfo.GetNumber(excelPath, MaterialProperties.Instance.SelectedNo, MaterialProperties.Instance.WeftH, MaterialProperties.Instance.WeftW,
                 MaterialProperties.Instance.WarpH, MaterialProperties.Instance.WarpW);
 
-            result_no = sensorValues.no;
+            result_no = inputValue.no;
             // ResultNo must be stored before SetDynamicValues runs, because the image path is
             // built from it. The following result pages read it as well.
             MaterialProperties.Instance.ResultNo = result_no;
 
             // The sheet value is multiplied by 1000 before it is stored, e.g. 0.0125 becomes 12.5.
-            MaterialProperties.Instance.InitialStiffness = sensorValues.initialStiffness * 1000;
-            MaterialProperties.Instance.YoungModulus = sensorValues.youngModulus;
-            MaterialProperties.Instance.VonmisesStress = sensorValues.vonmisesStress;
-            MaterialProperties.Instance.PoissonRatio = sensorValues.poissonRatio;
+            MaterialProperties.Instance.InitialStiffness = inputValue.initialStiffness * 1000;
+            MaterialProperties.Instance.YoungModulus = inputValue.youngModulus;
+            MaterialProperties.Instance.VonmisesStress = inputValue.vonmisesStress;
+            MaterialProperties.Instance.PoissonRatio = inputValue.poissonRatio;
 
             SetDynamicValues();
         }
