@@ -28,7 +28,7 @@ namespace DXKioskApp.ExcelService
                     continue;
                 }
 
-                System.Collections.Generic.Dictionary<int, InputValue> results = new Dictionary<int, InputValue>();
+                Dictionary<int, InputValue> results = new Dictionary<int, InputValue>();
                 int lastRow = ws.Cells.MaxDataRow;
                 int lastColumn = ws.Cells.MaxDataColumn;
 

@@ -172,7 +172,6 @@ namespace DXKioskApp.PageModels
 
         public void Press29()
         {
-            int index = this.SelectedIndex();
             // First throws InvalidOperationException if Source has no listing with this id; the
             // same applies in Press49 and Press129.
             this.SelectedListing = Source.First(f => f.id == 29);
@@ -200,7 +199,6 @@ namespace DXKioskApp.PageModels
 
         public void Press49()
         {
-            int index = this.SelectedIndex();
             this.SelectedListing = Source.First(f => f.id == 49);
 
             Messenger.Default.Send<string>("49", ModuleMsgType.Result);
@@ -221,7 +219,6 @@ namespace DXKioskApp.PageModels
 
         public void Press129()
         {
-            int index = this.SelectedIndex();
             this.SelectedListing = Source.First(f => f.id == 129);
 
             Messenger.Default.Send<string>("129", ModuleMsgType.Result);

@@ -117,7 +117,7 @@ namespace DXKioskApp.Pages
                 // The placeholder keeps every label and unit but shows "-" as the value, so the
                 // grids keep their layout before a grade is picked.
                 case MaterialType.None:
-                    { selectedName = string.Format("None"); }                   
+                    selectedName = "None";
 
                     dataInfos1.Add(new DataInfo(0, "Type", "denier\n(dtex)\n", "-\n(-)"));
                     dataInfos1.Add(new DataInfo(0, "Density", "lb/in.3\n(g/cm3)", "-\r\n(-)"));
@@ -147,7 +147,7 @@ namespace DXKioskApp.Pages
                 case MaterialType.Kevler29:
                     dataInfos1.Clear();
                     dataInfos2.Clear();
-                    selectedName = string.Format("Kevler 29");
+                    selectedName = "Kevler 29";
 
                     // Every grade adds the same three rows to grid 1 and eight to grid 2 in the
                     // same order. Each value gives the imperial figure first and the metric one in
@@ -178,7 +178,7 @@ namespace DXKioskApp.Pages
                 case MaterialType.Kevler49:
                     dataInfos1.Clear();
                     dataInfos2.Clear();
-                    selectedName = string.Format("Kevler 49");
+                    selectedName = "Kevler 49";
 
                     dataInfos1.Add(new DataInfo(0, "Type", "denier\n(dtex)\n# of filaments*", "1,140\r\n(1,270)\r\n768"));
                     dataInfos1.Add(new DataInfo(0, "Density", "lb/in.3\n(g/cm3)", "0.052\r\n(1.44)"));
@@ -205,7 +205,7 @@ namespace DXKioskApp.Pages
                 case MaterialType.Kevler129:
                     dataInfos1.Clear();
                     dataInfos2.Clear();
-                    selectedName = string.Format("Kevler 129");
+                    selectedName = "Kevler 129";
 
                     dataInfos1.Add(new DataInfo(0, "Type", "denier\n(dtex)\n# of filaments*", "1,140\r\n(1,270)\r\n768"));
                     dataInfos1.Add(new DataInfo(0, "Density", "lb/in.3\n(g/cm3)", "0.0531\r\n(1.47)"));

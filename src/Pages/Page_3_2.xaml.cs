@@ -119,25 +119,24 @@ namespace DXKioskApp.Pages
 
         private void StartButton_Click(object sender, RoutedEventArgs e)
         {
-            int width = 0;
-            width = getValue("W");
+            int size = getValue("W");
             // getValue returns 0 when no size is checked, and 0 is treated as "not chosen".
-            if (width == 0)
+            if (size == 0)
             {
                 MessageBox.Show("Width 입력된 값이 없습니다. 체크박스를 선택해주세요.");
                 return;
             }
             else
-                MaterialProperties.Instance.WeftW = width;
+                MaterialProperties.Instance.WeftW = size;
 
-            width = getValue("H");
-            if (width == 0)
+            size = getValue("H");
+            if (size == 0)
             {
                 MessageBox.Show("Height 입력된 값이 없습니다. 체크박스를 선택해주세요.");
                 return;
             }
             else
-                MaterialProperties.Instance.WeftH=width;
+                MaterialProperties.Instance.WeftH=size;
             // The next page is opened only after both sizes are saved.
             NavigationService.Navigate(new Page_3_3(true));
         }
