@@ -22,7 +22,7 @@ namespace DXKioskApp.ExcelService
             }
 
             using var streamReader = new StreamReader(filePath);
-            bool initFlag = false;
+            bool inPlotBlock = false;
 
             PlotSeriesData plotSeriesData = new PlotSeriesData();
             while (!streamReader.EndOfStream)
@@ -33,11 +33,11 @@ namespace DXKioskApp.ExcelService
                 // never parsed as a point.
                 if(values[0]== "InputMap")
                 {
-                    initFlag = false;
+                    inPlotBlock = false;
                 }
 
                 
-                if (initFlag)
+                if (inPlotBlock)
                 {
                     // Column header rows inside the plot block are skipped rather than parsed.
                     if (values[0].StartsWith("Strain X") || values[0].StartsWith("Tensile"))
@@ -59,7 +59,7 @@ namespace DXKioskApp.ExcelService
                 // parsing on for the following lines.
                 if (values[0] == "Plots")
                 {
-                    initFlag = true;
+                    inPlotBlock = true;
                 }
                 
             }

@@ -38,7 +38,7 @@ namespace DXKioskApp.ExcelService
                 int ww = -1;
                 int gh = -1;
                 int gw = -1;
-                int ris = -1;
+                int initialStiffness = -1;
                 int stress = -1;
                 int youngModulus = -1;
                 int poissonRatio = -1;
@@ -75,7 +75,7 @@ namespace DXKioskApp.ExcelService
                     
                     else if (value.ToLower() == select_no.ToString() + "_initialstiffness(gpa)")
                     {
-                        ris = i;
+                        initialStiffness = i;
                     }
                     else if (value.ToLower().StartsWith(select_no.ToString() + "_stress"))
                     {
@@ -101,7 +101,7 @@ namespace DXKioskApp.ExcelService
                     int _ww = 0;
                     int _gh = 0;
                     int _gw = 0;
-                    double _ris = 0;
+                    double _initialStiffness = 0;
                     double _stress = 0;
                     double _youngModulus = 0;
                     double _poissonRatio = 0;
@@ -130,9 +130,9 @@ namespace DXKioskApp.ExcelService
                         {
                             _gw = ws.Cells[i, j].Value == null ? 0 : (int)ws.Cells[i, j].Value;
                         }
-                        else if (j == ris)
+                        else if (j == initialStiffness)
                         {
-                            _ris = GetValueData(ws.Cells[i, j].Value);
+                            _initialStiffness = GetValueData(ws.Cells[i, j].Value);
                         }
                         else if (j == stress)
                         {
@@ -153,7 +153,7 @@ namespace DXKioskApp.ExcelService
                         break;
                     }
 
-                    InputValue value = new InputValue(_no, _wh, _ww, _gh,_gw, _ris, _stress, _youngModulus , _poissonRatio);
+                    InputValue value = new InputValue(_no, _wh, _ww, _gh,_gw, _initialStiffness, _stress, _youngModulus , _poissonRatio);
 
                     // A repeated key number throws, because Dictionary.Add rejects duplicates.
                     results.Add(_no, value);
